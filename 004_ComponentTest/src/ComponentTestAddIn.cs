@@ -1,0 +1,27 @@
+using System;
+using Egeye.AddIn.Core;
+using Egeye.AddIn.Common;
+
+namespace ComponentTest
+{
+    [Serializable()]
+    [AddInAttribute("ComponentTestAddIn")]
+    public class ComponentTestAddIn : AddInBase
+    {
+        public override void Start(IBundleContext context)
+        {
+            ComponentTest component = new ComponentTest();
+            // The service key is the full type name, so consumers must look it up by that exact
+            // string.
+            context.RegisterService(typeof(ComponentTest).FullName, component, null);
+        }
+
+        public override void Stop(IBundleContext context)
+        {
+        }
+    }
+    public class ComponentTest
+    {
+
+    }
+}
