@@ -1,6 +1,6 @@
 using System;
-using Egeye.AddIn.Common;
-using Egeye.AddIn.Core;
+using Pridatra.AddIn.Common;
+using Pridatra.AddIn.Core;
 namespace ComponentATest
 {
 	[Serializable()]

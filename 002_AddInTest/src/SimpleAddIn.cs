@@ -1,5 +1,5 @@
-using Egeye.AddIn.Common;
-using Egeye.AddIn.Core;
+using Pridatra.AddIn.Common;
+using Pridatra.AddIn.Core;
 using System;
 
 namespace AddInTest

@@ -1,6 +1,6 @@
 using System;
-using Egeye.AddIn.Core;
-using Egeye.AddIn.Common;
+using Pridatra.AddIn.Core;
+using Pridatra.AddIn.Common;
 
 namespace ComponentTest
 {

@@ -1,6 +1,6 @@
 using System;
 
-using Egeye.AddIn.Common;
+using Pridatra.AddIn.Common;
 
 using ServiceTest;
 
@@ -8,7 +8,7 @@ namespace ServiceClientTest
 {
     [Serializable]
     [AddInAttribute("ServiceClientTest")]
-    public class ServiceClientAddIn:Egeye.AddIn.Core.AddInBase
+    public class ServiceClientAddIn:Pridatra.AddIn.Core.AddInBase
     {
         public override void Start(IBundleContext context)
         {

@@ -1,0 +1,7 @@
+namespace ComponentInterfaceTest
+{
+    public interface IServiceTest
+    {
+        void Execute(string message);
+    }
+}

@@ -1,0 +1,10 @@
+namespace ServiceTest
+{
+    public class HelloService
+    {
+        public string SayHello()
+        {
+            return "Hello";
+        }
+    }
+}
