@@ -8,6 +8,7 @@ namespace DesktopTest.UI
         public DesktopForm()
         {
             InitializeComponent();
+            Console.SetOut(new Utility.ConsoleWriter(this));
         }
 
         private void btnTestConsole_Click(object sender, EventArgs e)
