@@ -22,8 +22,7 @@ namespace DesktopTest
         #region private methods
         private void LaunchDesktop()
         {
-            ThreadStart childRef = new ThreadStart(LaunchDesktopRun);
-            Thread childThread = new Thread(childRef);
+            Thread childThread = new Thread(LaunchDesktopRun);
             // A foreground thread keeps the process alive until the window closes, even after the
             // host's own threads finish.
             childThread.IsBackground = false;
@@ -34,8 +33,7 @@ namespace DesktopTest
         {
             // The form is created on this thread so its message loop, started by Application.Run,
             // owns it.
-            Form desktop = new DesktopForm();
-            Application.Run(desktop);
+            Application.Run(new DesktopForm());
         }
 
 
