@@ -10,10 +10,9 @@ namespace ComponentTest
     {
         public override void Start(IBundleContext context)
         {
-            ComponentTest component = new ComponentTest();
             // The service key is the full type name, so consumers must look it up by that exact
             // string.
-            context.RegisterService(typeof(ComponentTest).FullName, component, null);
+            context.RegisterService(typeof(ComponentTest).FullName, new ComponentTest(), null);
         }
 
         public override void Stop(IBundleContext context)

@@ -19,10 +19,9 @@ namespace ServiceClientTest
             HelloService helloService = (HelloService)context.GetService(serviceReference);
             if (helloService != null)
             {
-                string strResult = helloService.SayHello();
                 // ResetColor follows the write, so other console output keeps its default color.
                 Console.ForegroundColor = ConsoleColor.Green;
-                Console.WriteLine("Say hello:{0}", strResult);
+                Console.WriteLine("Say hello:{0}", helloService.SayHello());
                 Console.ResetColor();
             }
         }
